@@ -44,8 +44,9 @@ namespace DordeTia
 
         public static void f_PlayNextSound(List<AudioClip> ml_Clip)
         {
-            // If a shorter list is passed than last time, m_RandomCount can already be past its
-            // end and the index throws.
+            // A shorter list than last time can leave m_RandomCount past its end: start again at 0.
+            if (m_RandomCount >= ml_Clip.Count)
+                m_RandomCount = 0;
             AudioSource.PlayClipAtPoint(ml_Clip[m_RandomCount], Vector3.zero);
             m_RandomCount += 1;
             // Wraps back to 0 after the last clip, e.g. with 3 clips the order is 0, 1, 2, 0.

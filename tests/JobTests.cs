@@ -70,16 +70,18 @@ namespace DordeTia.Tests
         }
 
         [Fact]
-        public void PlayNextClipInTurn()
+        public void PlayNextClipInTurnAndShorterList()
         {
             CK_Audio.m_RandomCount = 0;
             var clips = f_Clips("a", "b", "c");
             string[] played = f_Played(() =>
             {
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < 5; i++)
                     CK_Audio.f_PlayNextSound(clips);
+                // The shared position now stands at 2, past the end of a list of two.
+                CK_Audio.f_PlayNextSound(f_Clips("x", "y"));
             });
-            Assert.Equal(new[] { "a", "b", "c", "a" }, played.Select(p => p.Split(' ')[1]));
+            Assert.Equal(new[] { "a", "b", "c", "a", "b", "x" }, played.Select(p => p.Split(' ')[1]));
         }
 
         [Fact]

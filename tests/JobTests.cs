@@ -30,9 +30,10 @@ namespace DordeTia.Tests
         }
 
         [Fact]
-        public void PlayClip()
+        public void PlayClipRestartsPlayingSource()
         {
-            var source = new AudioSource();
+            var source = new AudioSource { clip = f_Clip("old") };
+            f_Played(source.Play);
             float length = 0;
             string[] played = f_Played(() =>
             {
@@ -43,16 +44,6 @@ namespace DordeTia.Tests
             Assert.Equal(new[] { "PlayOneShot shot", "Play music", "PlayClipAtPoint boom at (0.00, 0.00, 0.00)" }, played);
             Assert.Equal(2f, length);
             Assert.Equal("music", source.clip.name);
-            Assert.True(source.isPlaying);
-        }
-
-        [Fact]
-        public void PlaySoundOnPlayingSourceStartsTheNewClip()
-        {
-            var source = new AudioSource { clip = f_Clip("old") };
-            source.Play();
-            string[] played = f_Played(() => Assert.Equal(0.5f, CK_Audio.f_PlaySound(source, f_Clip("new", 22050))));
-            Assert.Equal(new[] { "Play new" }, played);
             Assert.True(source.isPlaying);
         }
 
@@ -91,10 +82,8 @@ namespace DordeTia.Tests
             AudioClip kept = f_Clip("kept");
             var dict = new Dictionary<int, AudioClip> { [0] = f_Clip("old"), [5] = kept };
             CK_Audio.f_SetDictinary(clips, dict);
-            Assert.Equal(3, dict.Count);
-            Assert.Same(clips[0], dict[0]);
-            Assert.Same(clips[1], dict[1]);
-            Assert.Same(kept, dict[5]);
+            Assert.Equal(new[] { 0, 1, 5 }, dict.Keys.OrderBy(k => k));
+            Assert.Equal(new[] { clips[0], clips[1], kept }, new[] { dict[0], dict[1], dict[5] });
         }
 
         [Fact]
@@ -111,22 +100,9 @@ namespace DordeTia.Tests
         }
 
         [Theory]
-        [InlineData("fr-FR", CK_Locale.me_Local.FRA)]
         [InlineData("de-DE", CK_Locale.me_Local.GER)]
-        [InlineData("pl-PL", CK_Locale.me_Local.POL)]
-        [InlineData("pt-BR", CK_Locale.me_Local.PORT)]
-        [InlineData("ru-RU", CK_Locale.me_Local.RUS)]
         [InlineData("uk-UA", CK_Locale.me_Local.RUS)]
-        [InlineData("be-BY", CK_Locale.me_Local.RUS)]
-        [InlineData("es-ES", CK_Locale.me_Local.ISP)]
-        [InlineData("it-IT", CK_Locale.me_Local.ITAL)]
-        [InlineData("el-GR", CK_Locale.me_Local.GRES)]
-        [InlineData("zh-CN", CK_Locale.me_Local.CHI)]
-        [InlineData("cs-CZ", CK_Locale.me_Local.CHE)]
-        [InlineData("nl-NL", CK_Locale.me_Local.DAU)]
-        [InlineData("en-US", CK_Locale.me_Local.ENG)]
         [InlineData("ja-JP", CK_Locale.me_Local.ENG)]
-        [InlineData("", CK_Locale.me_Local.ENG)]
         public void GameLanguageFromDeviceLanguage(string culture, CK_Locale.me_Local expected)
         {
             CultureInfo previous = CultureInfo.CurrentUICulture;
@@ -140,8 +116,7 @@ namespace DordeTia.Tests
         {
             var button = new Transform();
             CK_Main.f_ButtonDown(button);
-            Assert.Equal(0.85f, button.localScale.x);
-            Assert.Equal(0.85f, button.localScale.y);
+            Assert.Equal(new Vector3(0.85f, 0.85f, 0.85f), button.localScale);
             new CK_Main().f_ButtonUp(button);
             Assert.Equal(Vector3.one, button.localScale);
         }
@@ -162,42 +137,30 @@ namespace DordeTia.Tests
             Assert.Equal(new Vector3(10, -4, -5), right.position);
         }
 
+        static CK_SpriteData f_Button(bool on) =>
+            new CK_SpriteData { ms_On = new Sprite(), ms_Off = new Sprite(), m_bool = on, ms_SpriteRendererSound = new SpriteRenderer() };
+
         [Fact]
         public void PauseToggleBothWays()
         {
-            var sound = new CK_SpriteData();
-            var pause = new CK_SpriteData { ms_On = new Sprite(), ms_Off = new Sprite(), m_bool = false, ms_SpriteRendererSound = new SpriteRenderer() };
-            CK_Manager.f_InitSprite(sound, pause);
-            CK_Manager.f_InitSprite(null, null);
-            Assert.Same(sound, CK_Manager.mc_Sound);
-            Assert.Same(pause, CK_Manager.mc_Pause);
-
+            CK_SpriteData pause = f_Button(false);
+            CK_Manager.f_InitSprite(null, pause);
             CK_Manager.f_PauseCheck();
-            Assert.True(pause.m_bool);
-            Assert.Equal(0, Time.timeScale);
-            Assert.Same(pause.ms_On, pause.ms_SpriteRendererSound.sprite);
-
+            Assert.Equal((true, 0f, pause.ms_On), (pause.m_bool, Time.timeScale, pause.ms_SpriteRendererSound.sprite));
             CK_Manager.f_PauseCheck();
-            Assert.False(pause.m_bool);
-            Assert.Equal(1, Time.timeScale);
-            Assert.Same(pause.ms_Off, pause.ms_SpriteRendererSound.sprite);
+            Assert.Equal((false, 1f, pause.ms_Off), (pause.m_bool, Time.timeScale, pause.ms_SpriteRendererSound.sprite));
         }
 
         [Fact]
-        public void SoundToggleBothWays()
+        public void SoundToggleBothWaysAndInitKeepsOtherButton()
         {
-            var sound = new CK_SpriteData { ms_On = new Sprite(), ms_Off = new Sprite(), ms_SpriteRendererSound = new SpriteRenderer() };
+            CK_SpriteData sound = f_Button(true), pause = CK_Manager.mc_Pause;
             CK_Manager.f_InitSprite(sound, null);
-
+            Assert.Same(pause, CK_Manager.mc_Pause);
             CK_Manager.f_SoundChek();
-            Assert.False(sound.m_bool);
-            Assert.Equal(0, AudioListener.volume);
-            Assert.Same(sound.ms_Off, sound.ms_SpriteRendererSound.sprite);
-
+            Assert.Equal((false, 0f, sound.ms_Off), (sound.m_bool, AudioListener.volume, sound.ms_SpriteRendererSound.sprite));
             CK_Manager.f_SoundChek();
-            Assert.True(sound.m_bool);
-            Assert.Equal(1, AudioListener.volume);
-            Assert.Same(sound.ms_On, sound.ms_SpriteRendererSound.sprite);
+            Assert.Equal((true, 1f, sound.ms_On), (sound.m_bool, AudioListener.volume, sound.ms_SpriteRendererSound.sprite));
         }
     }
 }

@@ -9,16 +9,27 @@ namespace UnityEngine
 {
     public enum SystemLanguage
     {
-        Belarusian, Chinese, Czech, Dutch, English, French, German, Greek, Italian, Polish,
-        Portuguese, Russian, Spanish, Ukrainian, Unknown
+        Belarusian, Chinese, ChineseSimplified, ChineseTraditional, Czech, Dutch, English, French,
+        German, Greek, Italian, Polish, Portuguese, Russian, Spanish, Ukrainian, Unknown
     }
 
     public static class Application
     {
-        // The device language, read from the process's UI culture (LANG sets it).
-        public static SystemLanguage systemLanguage =>
-            Enum.TryParse(CultureInfo.GetCultureInfo(CultureInfo.CurrentUICulture.TwoLetterISOLanguageName).EnglishName,
-                out SystemLanguage language) ? language : SystemLanguage.Unknown;
+        // The device language, read from the process's UI culture (LANG sets it). As a device does,
+        // Chinese is reported with its script: zh-CN as ChineseSimplified, zh-TW as ChineseTraditional.
+        public static SystemLanguage systemLanguage
+        {
+            get
+            {
+                for (CultureInfo culture = CultureInfo.CurrentUICulture; culture.Name != ""; culture = culture.Parent)
+                    if (culture.Name == "zh-Hans")
+                        return SystemLanguage.ChineseSimplified;
+                    else if (culture.Name == "zh-Hant")
+                        return SystemLanguage.ChineseTraditional;
+                return Enum.TryParse(CultureInfo.GetCultureInfo(CultureInfo.CurrentUICulture.TwoLetterISOLanguageName).EnglishName,
+                    out SystemLanguage language) ? language : SystemLanguage.Unknown;
+            }
+        }
     }
 
     public static class Resources

@@ -52,6 +52,10 @@ namespace DordeTia
                 return me_Local.GRES;
             else if (Application.systemLanguage == SystemLanguage.Chinese)
                 return me_Local.CHI;
+            else if (Application.systemLanguage == SystemLanguage.ChineseSimplified)
+                return me_Local.CHI;
+            else if (Application.systemLanguage == SystemLanguage.ChineseTraditional)
+                return me_Local.CHI;
             else if (Application.systemLanguage == SystemLanguage.Czech)
                 return me_Local.CHE;
             else if (Application.systemLanguage == SystemLanguage.Dutch)

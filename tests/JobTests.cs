@@ -102,6 +102,8 @@ namespace DordeTia.Tests
         [Theory]
         [InlineData("de-DE", CK_Locale.me_Local.GER)]
         [InlineData("uk-UA", CK_Locale.me_Local.RUS)]
+        [InlineData("zh-CN", CK_Locale.me_Local.CHI)]
+        [InlineData("zh-TW", CK_Locale.me_Local.CHI)]
         [InlineData("ja-JP", CK_Locale.me_Local.ENG)]
         public void GameLanguageFromDeviceLanguage(string culture, CK_Locale.me_Local expected)
         {

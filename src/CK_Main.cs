@@ -43,10 +43,9 @@ namespace DordeTia
         //Проверка паузы
         public static bool f_PauseCheck(bool m_typebool, Sprite msOn, Sprite msOff, SpriteRenderer ms_SpriteRenderer )
         {
-            bool m_bool = m_typebool;
             // The flag is flipped here, so callers pass the current state and store the returned
             // one.
-            m_bool = !m_bool;
+            bool m_bool = !m_typebool;
             //Пауза включена
             if (m_bool)
             {
@@ -66,8 +65,7 @@ namespace DordeTia
         //Проверка звука
         public static bool f_SoundCheck(bool m_typebool, Sprite msOn, Sprite msOff, SpriteRenderer ms_SpriteRenderer)
         {
-            bool m_bool = m_typebool;
-            m_bool = !m_bool;
+            bool m_bool = !m_typebool;
             //Музыка включена
             if (m_bool)
             {              

@@ -31,12 +31,12 @@ namespace DordeTia
         {
             // World x of the screen's left edge; for a camera centred on x = 0 the right edge is
             // its negative. Only left and right are handled, other sides also use the left edge.
-            var ltCenter = Camera.main.ScreenToWorldPoint(Vector3.zero).x;
+            var edgeX = Camera.main.ScreenToWorldPoint(Vector3.zero).x;
             if (side == me_BorderSide.right)
-                ltCenter *= -1;
+                edgeX *= -1;
             for (int i = 0; i < list.Count; i++)
             {
-                list[i].position = new Vector3(ltCenter, list[i].position.y, list[i].position.z);
+                list[i].position = new Vector3(edgeX, list[i].position.y, list[i].position.z);
             }
         }
 
